@@ -17,7 +17,7 @@ namespace CrashUploader.Publish
             var applicationArguments = Utils.ParseOptions(args);
             ISymbolSender symbolSender = null;
 
-            IDumpSender dumpSender = new DumpSender(AzureConnectionString, AzureTargetFolder);
+            IDumpSender dumpSender = new DumpSender(Environment.GetEnvironmentVariable("CRASH_STORAGE") ?? AzureConnectionString, AzureTargetFolder);
             ICrashUploader uploader = new Uploader(
                 reportFolder: applicationArguments.ReportFolder,
                 dumpServer: applicationArguments.DumpServer,
