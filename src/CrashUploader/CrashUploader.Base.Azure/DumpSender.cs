@@ -3,11 +3,11 @@ using Azure.Storage.Blobs;
 
 namespace CrashUploader.Base.Azure
 {
-	public class DumpSender(string connectionString, string targetFolder) : IDumpSender
+	public class DumpSender(string connectionString, string containerName) : IDumpSender
 	{
 		public void Send(string server, string reportFolder)
 		{
-			var container = new BlobContainerClient(connectionString, targetFolder);
+			var container = new BlobContainerClient(connectionString, containerName);
 			container.CreateIfNotExists();
 			foreach (var file in Directory.GetFiles(reportFolder))
 			{
